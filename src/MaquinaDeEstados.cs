@@ -37,6 +37,7 @@ public class MaquinaDeEstados : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+        Guardar();
     }
 
     void cargar(){

@@ -37,4 +37,20 @@ public class Pruebas
 		Motor.Fotograma(true);
 		Assert.Equal(0, GameObject.Find("control").GetComponent<CONTROL>().incremento);
 	}
+
+	[Fact]
+	public void EstadoSeGuardaEntreEscenas()
+	{
+		var primera = MaquinaDeEstados.maquinaDeEstados;
+		primera.Contador = 7;
+		Motor.Fotograma(false);
+		Motor.CargarEscena();
+		Program.Escena();
+		Motor.Fotograma(false);
+		Assert.Same(primera, MaquinaDeEstados.maquinaDeEstados);
+		Assert.Same(primera.gameObject, GameObject.Find("estados"));
+		Assert.Equal(7, PlayerPrefs.GetInt("Contador", 0));
+		Assert.Equal(0, primera.Score);
+		Assert.Equal(1, primera.gameOver);
+	}
 }
